@@ -10,7 +10,7 @@ namespace IxvoVia
     /// event-interface name list ends in two nulls.
     /// </summary>
     [Guid("71603BDC-4559-438C-B488-77A0C755E569"), ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("IxvoVia._DMiveNixIrisCtrlEvents\0\0")]
-    public class MiveNixIrisCtrlClass : _DMiveNixIrisCtrl, MiveNixIrisCtrl, _DMiveNixIrisCtrlEvents_Event
+    public partial class MiveNixIrisCtrlClass : _DMiveNixIrisCtrl, MiveNixIrisCtrl, _DMiveNixIrisCtrlEvents_Event
     {
         /// <summary>
         /// PreserveSig hands back the control's int result as is, with no exception on failure, so

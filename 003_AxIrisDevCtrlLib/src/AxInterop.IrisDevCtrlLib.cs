@@ -108,6 +108,17 @@ namespace AxIrisDevCtrlLib {
             return returnValue;
         }
         /// <summary>
+        /// Where the runtime cannot host ActiveX controls, the control stays empty and its calls
+        /// throw InvalidActiveXStateException.
+        /// </summary>
+        protected override void CreateHandle() {
+            try {
+                base.CreateHandle();
+            }
+            catch (System.NotSupportedException ) {
+            }
+        }
+        /// <summary>
         /// Any failure is swallowed; if the connection point cannot be joined, OnCapture never
         /// fires and no error reaches the caller.
         /// </summary>
