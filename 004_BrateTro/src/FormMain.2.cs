@@ -8,7 +8,6 @@ using BrateTro.insertForm.service;
 using DevComponents.DotNetBar;
 using AxIrisDevCtrlLib;
 using System.Drawing.Imaging;
-using BrateTro.irisDb.service.impl;
 
 namespace BrateTro
 {

@@ -1,15 +1,11 @@
 using AxIrisDevCtrlLib;
 using DevComponents.DotNetBar;
-using BrateTro.collection.object1;
 using BrateTro.irisDb.model;
 using BrateTro.insertForm.collection;
-using BrateTro.insertForm.config;
 using BrateTro.insertForm.service;
 using BrateTro.insertForm.service.impl;
 using BrateTro.insertForm.sysSetting;
 using BrateTro.login;
-using BrateTro.service.iObject;
-using BrateTro.sys;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -23,6 +19,12 @@ namespace BrateTro
 {
     public partial class FormMain : Form
     {
+        internal Person person;
+        internal PersonExt personExt;
+        internal IrisDataColl irisDataColl;
+        internal IrisData irisData;
+        IInsertService insertService = new InsertImpl();
+
         private void axIrisDevCtrl1_OnCapture(object sender, _DIrisDevCtrlEvents_OnCaptureEvent e)
         {
             //更新采集界面显示放大虹膜

@@ -260,7 +260,7 @@ namespace BrateTro
         private void initComboBoxList()
         {
             // 证件类型列表
-            Array cardTypeArray = new ArrayList(Enum.GetValues(typeof(cardType))).ToArray();
+            object[] cardTypeArray = new ArrayList(Enum.GetValues(typeof(cardType))).ToArray();
             this.comboBox_cardType.Items.Clear();
             // Items hold boxed enum values in underlying-value order and display their member
             // names. This lets later code set SelectedItem to an enum constant and cast
@@ -268,33 +268,33 @@ namespace BrateTro
             this.comboBox_cardType.Items.AddRange(cardTypeArray);
 
             // 国家列表
-            Array countryArray = new ArrayList(Enum.GetValues(typeof(country))).ToArray();
+            object[] countryArray = new ArrayList(Enum.GetValues(typeof(country))).ToArray();
             this.comboBox_country.Items.Clear();
             this.comboBox_country.Items.AddRange(countryArray);
 
             // 民族列表
-            Array nationArray = new ArrayList(Enum.GetValues(typeof(nation))).ToArray();
+            object[] nationArray = new ArrayList(Enum.GetValues(typeof(nation))).ToArray();
             this.comboBox_nation.Items.Clear();
             this.comboBox_nation.Items.AddRange(nationArray);
 
             // 采集原因列表
-            Array collReasonArray = new ArrayList(Enum.GetValues(typeof(collReason))).ToArray();
+            object[] collReasonArray = new ArrayList(Enum.GetValues(typeof(collReason))).ToArray();
             this.comboBox_collReason.Items.Clear();
             this.comboBox_collReason.Items.AddRange(collReasonArray);
 
             // 采集地点列表
-            Array collPlaceArray = new ArrayList(Enum.GetValues(typeof(collPlace))).ToArray();
+            object[] collPlaceArray = new ArrayList(Enum.GetValues(typeof(collPlace))).ToArray();
             this.comboBox_collPlace.Items.Clear();
             this.comboBox_collPlace.Items.AddRange(collPlaceArray);
 
             // 采集类型列表
-            Array collTypeArray = new ArrayList(Enum.GetValues(typeof(collType))).ToArray();
+            object[] collTypeArray = new ArrayList(Enum.GetValues(typeof(collType))).ToArray();
             this.comboBox_collType.Items.Clear();
             this.comboBox_collType.Items.AddRange(collTypeArray);
 
 
             // 采集缺失原因列表
-            Array defReasonArray = new ArrayList(Enum.GetValues(typeof(defReason))).ToArray();
+            object[] defReasonArray = new ArrayList(Enum.GetValues(typeof(defReason))).ToArray();
             this.comboBox_defReason.Items.Clear();
             this.comboBox_defReason.Items.AddRange(defReasonArray);
 
@@ -552,7 +552,7 @@ namespace BrateTro
 
                                 //解码照片
                                 // 返回值提示【0：文件错误，1：调用成功，-1：请检查Wltdir文件夹是否存在，-2:解码错误,-3: 版本不匹配】
-                                string WltFilePath = Application.StartupPath + "\\" + DateTime.Now.ToString("yyyyMMddhhmmss");
+                                string WltFilePath = Path.Combine(Application.StartupPath, DateTime.Now.ToString("yyyyMMddhhmmss"));
                                 string WltFile = WltFilePath + ".wlt";
                                 File.Delete(WltFile);
                                 FileStream WltFileStream = System.IO.File.Open(WltFile, FileMode.Append);

@@ -53,7 +53,7 @@
               requestDataBody.bcjr_xb = irisCollView.sex;
               requestDataBody.bcjr_mz = irisCollView.nation.PadLeft(2, '0');
               requestDataBody.bcjr_gj = irisCollView.column_1.ToString().PadLeft(3, '0');
-              requestDataBody.bcjr_csrq = irisCollView.birthday.ToString().Substring(0,4);
+              requestDataBody.bcjr_csrq = irisCollView.birthday.Year.ToString();
               requestDataBody.bcjr_zjqfjg = irisCollView.column_2;
               requestDataBody.bcjr_zjyxqx = irisCollView.column_6;
               requestDataBody.bcjr_hjdz = irisCollView.column_3;
@@ -75,7 +75,7 @@
               requestDataBody.hmzp_zy = irisCollView.image_l1_data.Replace("data:image/bmp;base64,","");
               requestDataBody.hmzp_yy = irisCollView.image_r1_data.Replace("data:image/bmp;base64,", "");
               requestDataBody.cjtphs = irisCollView.coll_spend;
-              requestDataBody.zy_xxzlpf = pfStr((irisCollView.q_i * 10).ToString());
+              requestDataBody.zy_xxzlpf = pfStr((irisCollView.q_l * 10).ToString());
               requestDataBody.yy_xxzlpf = pfStr((irisCollView.q_r * 10).ToString());
               requestDataBody.cjbz = irisCollView.reason_coll_desc;
 
@@ -87,7 +87,7 @@
           {
               String ret = "";
               int indexLast = pf.LastIndexOf(".");
-              ret = pf.Substring(0,indexLast);
+              ret = indexLast < 0 ? pf : pf.Substring(0,indexLast);
               return ret;
           }
 
@@ -96,9 +96,9 @@
               String ret = @"HMCJ-";
               String DeptCode = ConfigHelper.GetAppConfig("DeptCode");
               String dev_firm = irisCollView.dev_firm;
-              String currentDate = DateTime.Now.Year + DateTime.Now.Month.ToString().PadLeft(2,'0') + DateTime.Now.Day.ToString().PadLeft(2,'0');
+              String currentDate = irisCollView.coll_time.ToString("yyyyMMdd");
               int devCodeLength = irisCollView.dev_code.Length;
-              String regDevCode = irisCollView.dev_code.Substring(devCodeLength - 2, 2)+ DateTime.Now.ToString("HHmmss");
+              String regDevCode = irisCollView.dev_code.Substring(devCodeLength - 2, 2)+ irisCollView.coll_time.ToString("HHmmss");
               ret = ret + DeptCode + "-" + dev_firm + "-" + currentDate + "-" + regDevCode;
               return ret;
           }

@@ -41,6 +41,7 @@
                       HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                       var reader = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("utf-8"));
                       String retStr = reader.ReadToEnd();
+                      response.Close();
                       LogHelper.WriteLog(MethodBase.GetCurrentMethod().DeclaringType, requestData.RequestDataBody.request_id
                           + "上传结果：" + retStr.ToString());
                       ReponseData reponseData = JsonConvert.DeserializeObject<ReponseData>(retStr);

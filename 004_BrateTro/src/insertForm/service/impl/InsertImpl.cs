@@ -1,4 +1,3 @@
-  using BrateTro.insertForm.bll;
   using BrateTro.insertForm.collection;
   using BrateTro.insertForm.databaseAdmin.preview;
   using BrateTro.insertForm.sysSetting;

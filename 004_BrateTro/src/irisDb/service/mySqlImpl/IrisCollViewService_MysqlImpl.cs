@@ -112,7 +112,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 MySqlCommand mCmd = new MySqlCommand(cmdStr, _MySqlHelper.mySqlConnection);
                 mCmd.CommandTimeout = 0;
                 MySqlDataReader mReader = mCmd.ExecuteReader(CommandBehavior.Default);
-                if (mReader.Read())
+                while (mReader.Read())
                 {
                     string IrId = mReader["IR_ID"].ToString();
                     data.Add(IrId);

@@ -8,7 +8,6 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using BrateTro.irisDb.driver;
 using System.Reflection;
 
 
@@ -121,7 +120,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 cmd.CommandTimeout = 0;
                 SQLiteDataReader reader = cmd.ExecuteReader(CommandBehavior.Default);
 
-                if (reader.Read())
+                while (reader.Read())
                 {
                     string irId = reader["IR_ID"].ToString();
                     list.Add(irId);

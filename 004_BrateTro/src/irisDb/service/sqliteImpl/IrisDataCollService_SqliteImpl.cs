@@ -1,4 +1,3 @@
-using BrateTro.irisDb.driver;
 using System;
 using System.Data.SqlClient;
 using System.Data.SQLite;

@@ -379,7 +379,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 cmd.Parameters.Add(new SQLiteParameter("@var3", DbType.String));
                 cmd.Parameters.Add(new SQLiteParameter("@var4", DbType.String));
                 cmd.Parameters.Add(new SQLiteParameter("@var5", DbType.String));
-                cmd.Parameters.Add(new SQLiteParameter("@var6", DbType.Date));
+                cmd.Parameters.Add(new SQLiteParameter("@var6", DbType.String));
                 cmd.Parameters[0].Value = person.id;
                 cmd.Parameters[1].Value = personExt.column1;
                 cmd.Parameters[2].Value = personExt.column2;
