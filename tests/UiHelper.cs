@@ -23,6 +23,7 @@ namespace Tests
         public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK)
         {
             var texts = new List<string>();
+            var boxes = new List<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -33,11 +34,18 @@ namespace Tests
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     texts.Add((text == null ? "" : text.GetValue(f)) + f.Text);
                     f.DialogResult = answer;
+                    boxes.Add(f);
                 }
             };
             timer.Start();
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                // Disposed here, not by the finalizer, which fails on a box that has an owner.
+                boxes.ForEach(b => b.Dispose());
+            }
             return texts;
         }
 
