@@ -564,7 +564,8 @@ namespace BrateTro
             // A new instance of the executable is started before this one exits, which brings the
             // user back to the login screen.
             System.Diagnostics.Process.Start(Application.ExecutablePath);
-            Application.Exit();
+            // Closing this form ends the process in FormMain_FormClosing.
+            this.Close();
         }
 
         private void btn_logout_MouseHover(object sender, EventArgs e)
