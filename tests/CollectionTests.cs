@@ -110,6 +110,10 @@ namespace Tests
         {
             UiHelper.Admin();
             var saved = Enumerable.Range(0, 16).Select(i => Save("分页" + "甲乙丙丁戊己庚辛壬癸子丑寅卯辰巳"[i])).ToList();
+            // A person whose collection was never written is no row of the list, nor of its count.
+            var birth = new DateTime(1980, 1, 1);
+            Assert.Equal(0, service.AddPerson(new Person { id = NewId(), name = "未采集", sex = "1", cardType = "1",
+                idCardNo = NewIdCardNo(birth), nation = "1", birthday = birth }, new PersonExt { id = NewId() }));
             int count = view.GetCollCount(""), pages = (count + 14) / 15;
             var rows = Enumerable.Range(1, pages).SelectMany(n =>
             {
@@ -202,6 +206,9 @@ namespace Tests
 
                 var good = Save("上传甲", devCode: "SB000011");
                 var noImage = Save("上传乙", images: false, devCode: "SB000012");
+                var pending = view.GetIrIdList();
+                Assert.Contains(good.c.irId.ToString(), pending);
+                Assert.Contains(noImage.c.irId.ToString(), pending);
                 var list = new CtrlCollectionFrom();
                 using (Host(list))
                 {
@@ -216,6 +223,9 @@ namespace Tests
                 Func<long, string> flag = id => (string)Scalar("SELECT FLG_UPLOAD||'|'||RES_UPLOAD FROM iris_data_coll WHERE IR_ID=@id", id);
                 Assert.Equal("1|登记成功", flag(good.c.irId));
                 Assert.StartsWith("3|缺少虹膜图像", flag(noImage.c.irId));
+                var data = (IIrisDataCollService)DbService.getEntity("IIrisDataCollService");
+                Assert.Equal(1, data.UpdateColldata(noImage.c.irId, "2", "admin", "重传"));
+                Assert.Equal("2|重传", flag(noImage.c.irId));
                 Assert.DoesNotContain(good.c.irId.ToString(), view.GetIrIdList());
 
                 // The same collection number again is refused.
@@ -278,6 +288,11 @@ namespace Tests
             service.GetDetail(s.p.id, ref p, ref e, ref c, ref d);
             Assert.Equal(new[] { "详情乙", idCardNo, "户籍地址2", "居住地址2", "13900139000", "13700137000", "备注2", "2010-01-01,2030-01-01" },
                 new[] { p.name, p.idCardNo, e.column3, e.column4, c.tel1, c.tel2, c.reasonCollDesc, e.column6 });
+
+            // A record whose iris images were never written opens with no error.
+            var noIris = Save("详情丙", images: false);
+            Scalar("DELETE FROM iris_data WHERE S_ID=@id", noIris.p.id);
+            Assert.Empty(UiHelper.Answering(() => new CtrlDetail(noIris.p.id).Dispose()));
         }
     }
 }

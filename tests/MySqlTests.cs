@@ -184,6 +184,11 @@ namespace Tests
                 Assert.Equal(new object[] { "1", "admin", "成功" }, new[] { r[0], r[1], r[2] });
                 Assert.True((DateTime.Now - r.GetDateTime(3)).Duration() < TimeSpan.FromMinutes(5));
             }
+            // A reply longer than RES_UPLOAD is refused by the database, and the update says so.
+            int refused = 0;
+            var texts = UiHelper.Answering(() => refused = data.UpdateColldata(3, "1", "admin", new string('长', 201)));
+            Assert.NotEqual(0, refused);
+            Assert.Contains(texts, t => t.Contains("RES_UPLOAD"));
             Assert.Equal(new[] { "3" }, Quiet(() => view.GetIrIdList()));
         }
     }

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AxIrisDevCtrlLib;
 using BrateTro;
@@ -52,6 +55,28 @@ namespace Tests
 
         static T C<T>(Control form, string name) where T : Control { return UiHelper.Find<T>(form, name); }
 
+        /// <summary>Types steps 1 and 2 and delivers a capture of both eyes through the camera's event.</summary>
+        static void ToCapturedStepThree(FormMain form, string name, string idCardNo)
+        {
+            C<Button>(form, "btn_input").PerformClick();
+            C<TextBox>(form, "txt_name").Text = name;
+            C<TextBox>(form, "txt_IDCardNo").Text = idCardNo;
+            C<TextBox>(form, "txt_addr1").Text = "北京市东城区示范路2号";
+            C<Button>(form, "btn_nextStep12").PerformClick();
+            C<TextBox>(form, "txt_tel1").Text = "13800138000";
+            C<Button>(form, "btn_nextStep23").PerformClick();
+            Assert.Equal(2, C<TabControl>(form, "tabControl_Main").SelectedIndex);
+
+            // The camera is an ActiveX control that only Windows hosts: the call reports it and
+            // the program goes on; the camera's result arrives through its event.
+            var texts = UiHelper.Answering(() => C<Button>(form, "btn_captureIris").PerformClick());
+            Assert.NotEmpty(texts);
+            var camera = C<AxIrisDevCtrl>(form, "axIrisDevCtrl1");
+            new AxIrisDevCtrlEventMulticaster(camera).OnCapture(0,
+                "{\"flgResult\":\"0\",\"hmzp_zy\":\"" + Base64Png(Color.Red) + "\",\"hmzp_yy\":\"" + Base64Png(Color.Blue) +
+                "\",\"zy_xxzlpf\":\"87\",\"yy_xxzlpf\":\"90\",\"sbxh\":\"IR-100\",\"sbbh\":\"SN0042\",\"sbcsdm\":\"F01\",\"cjtphs\":\"1200\"}");
+        }
+
         static object Scalar(string sql, params object[] values)
         {
             var cmd = new SQLiteCommand(sql, _SqliteHelper.sqliteConnection);
@@ -69,6 +94,17 @@ namespace Tests
             var texts = UiHelper.Answering(() => C<Button>(login, "btn_login").PerformClick());
             Assert.Contains(texts, t => t.Contains("用户名或密码错误"));
             Assert.True(login.Visible);
+
+            // An account whose password was never stored is refused whatever is typed.
+            string noPassword = "nopw" + random.Next(100000, 999999);
+            Scalar("INSERT INTO sys_user (user_id, name, active) VALUES (@p0, '无密码', 1)", noPassword);
+            C<TextBox>(login, "txt_userId").Text = noPassword;
+            texts = UiHelper.Answering(() => C<Button>(login, "btn_login").PerformClick());
+            Scalar("DELETE FROM sys_user WHERE user_id=@p0", noPassword);
+            Assert.Contains(texts, t => t.Contains("用户名或密码错误"));
+            Assert.True(login.Visible);
+
+            C<TextBox>(login, "txt_userId").Text = "admin";
 
             C<TextBox>(login, "txt_password").Text = "123456";
             C<Button>(login, "btn_login").PerformClick();
@@ -112,27 +148,11 @@ namespace Tests
         {
             var form = ShowMain();
             string idCardNo = NewIdCardNo();
-            C<Button>(form, "btn_input").PerformClick();
-            C<TextBox>(form, "txt_name").Text = "李四";
-            C<TextBox>(form, "txt_IDCardNo").Text = idCardNo;
-            C<TextBox>(form, "txt_addr1").Text = "北京市东城区示范路2号";
-            C<Button>(form, "btn_nextStep12").PerformClick();
-            C<TextBox>(form, "txt_tel1").Text = "13800138000";
-            C<Button>(form, "btn_nextStep23").PerformClick();
-            Assert.Equal(2, C<TabControl>(form, "tabControl_Main").SelectedIndex);
-
-            // The camera is an ActiveX control that only Windows hosts: the call reports it and
-            // the program goes on; the camera's result arrives through its event.
-            var texts = UiHelper.Answering(() => C<Button>(form, "btn_captureIris").PerformClick());
-            Assert.NotEmpty(texts);
-            var camera = C<AxIrisDevCtrl>(form, "axIrisDevCtrl1");
-            new AxIrisDevCtrlEventMulticaster(camera).OnCapture(0,
-                "{\"flgResult\":\"0\",\"hmzp_zy\":\"" + Base64Png(Color.Red) + "\",\"hmzp_yy\":\"" + Base64Png(Color.Blue) +
-                "\",\"zy_xxzlpf\":\"87\",\"yy_xxzlpf\":\"90\",\"sbxh\":\"IR-100\",\"sbbh\":\"SN0042\",\"sbcsdm\":\"F01\",\"cjtphs\":\"1200\"}");
+            ToCapturedStepThree(form, "李四", idCardNo);
             Assert.Equal("质量：8.7", C<Label>(form, "label_qualityL").Text);
             Assert.NotNull(C<PictureBox>(form, "pic_imageR1").Image);
 
-            texts = UiHelper.Answering(() => C<Button>(form, "btn_save").PerformClick(), DialogResult.No);
+            var texts = UiHelper.Answering(() => C<Button>(form, "btn_save").PerformClick(), DialogResult.No);
             Assert.Contains(texts, t => t.Contains("保存成功"));
             Assert.Single(form.panel_Insert.Controls.OfType<CtrlDetail>());
 
@@ -143,6 +163,77 @@ namespace Tests
             Assert.Equal(9.0, Convert.ToDouble(Scalar("SELECT Q_R FROM iris_data_coll WHERE S_ID=@p0", sId)));
             Assert.StartsWith("data:image/bmp;base64,", (string)Scalar("SELECT IMAGE_L1_DATA FROM iris_data WHERE S_ID=@p0", sId));
             form.Hide();
+        }
+
+        [Fact]
+        public void AFailedSaveIsToldLeavesNoRecordAndTheCameraIsStartedAgain()
+        {
+            var form = ShowMain();
+            string idCardNo = NewIdCardNo();
+            ToCapturedStepThree(form, "王五", idCardNo);
+            // As after a capture on a camera that started.
+            FieldInfo devInited = typeof(FormMain).GetField("devInited", BindingFlags.NonPublic | BindingFlags.Instance);
+            devInited.SetValue(form, true);
+
+            // No department name in the settings: the save fails after the person is written.
+            string deptName = ConfigHelper.GetAppConfig("DeptName");
+            var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap
+                { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove("DeptName");
+            config.Save(ConfigurationSaveMode.Modified);
+            List<string> texts;
+            try
+            {
+                // With no camera control here, stopping the camera after the failure throws.
+                texts = UiHelper.Answering(() => Assert.Throws<AxHost.InvalidActiveXStateException>(
+                    () => C<Button>(form, "btn_save").PerformClick()));
+            }
+            finally
+            {
+                ConfigHelper.UpdateAppConfig("DeptName", deptName);
+            }
+            Assert.Contains(texts, t => t.Contains("注册失败"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sys_person WHERE ID_CARD_NO=@p0", idCardNo));
+            Assert.False((bool)devInited.GetValue(form));
+            form.Hide();
+        }
+
+        [Fact]
+        public void StepThreeTakesAClearedCollectionTypeOrReason()
+        {
+            var form = ShowMain();
+            var type = C<ComboBox>(form, "comboBox_collType");
+            var reason = C<ComboBox>(form, "comboBox_defReason");
+            type.SelectedIndex = -1;
+            reason.SelectedIndex = -1;
+            reason.SelectedItem = defReason.正常;
+            type.SelectedItem = collType.左眼;
+            Assert.Equal(defReason.残缺, reason.SelectedItem);
+            Assert.True(reason.Enabled);
+            form.Hide();
+        }
+
+        [Fact]
+        public void CountingPersonsInADatabaseWithoutTablesIsReported()
+        {
+            FieldInfo shared = typeof(_SqliteHelper).GetField("connection", BindingFlags.NonPublic | BindingFlags.Static);
+            object program = shared.GetValue(null);
+            var empty = new SQLiteConnection("Data Source=:memory:");
+            empty.Open();
+            shared.SetValue(null, empty);
+            int count = -1;
+            List<string> texts;
+            try
+            {
+                texts = UiHelper.Answering(() => count = ((IUserIrisService)DbService.getEntity("IUserIrisService")).GetCountOfPerson());
+            }
+            finally
+            {
+                shared.SetValue(null, program);
+                empty.Dispose();
+            }
+            Assert.Equal(0, count);
+            Assert.Contains(texts, t => t.Contains("sys_person"));
         }
 
         [Fact]

@@ -137,7 +137,7 @@ namespace BrateTro
                         image.Save(ms, ImageFormat.Bmp);
                         byte[] arr = ms.ToArray();
                         ms.Close();
-                        personExt.column7 = "data:image/png;base64," + Convert.ToBase64String(arr);
+                        personExt.column7 = "data:image/bmp;base64," + Convert.ToBase64String(arr);
                     }
                 }
                 // Step 2 is shown only after person and personExt are built. Step 2 reads
@@ -149,9 +149,10 @@ namespace BrateTro
             }
             catch (Exception ex)
             {
-                // Any failure in step 1 is only logged, and the tab does not change.
+                // Any failure in step 1 is logged and shown, and the tab does not change.
                 string msg = "保存基础信息出错：" + ex.Message;
                 LogHelper.WriteLog(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, msg);
+                MessageBox.Show(msg);
             }
         }
         private void picker_birthday_ValueChanged(object sender, EventArgs e)
@@ -452,6 +453,7 @@ namespace BrateTro
                 // Disabled against double submission. The finally block re-enables it on every
                 // path, including the early returns.
                 btn_save.Enabled = false;
+                bool saved = false;
                 try
                 {
                     // IDs are the first 8 bytes of a new GUID read as Int64. They can be negative,
@@ -462,7 +464,8 @@ namespace BrateTro
                     // collection and image rows.
                     personExt.targetId = person.id;
                     // These three writes are separate calls, and a nonzero result means failure.
-                    // Nothing here undoes an earlier write when a later one fails.
+                    // Nothing here undoes an earlier write when a later one returns a failure; an
+                    // exception does, in the catch below.
                     if (iUserIrisService.AddPerson(person, personExt) != 0)
                     {
                         MessageBox.Show("保存失败，数据库异常！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -506,6 +509,7 @@ namespace BrateTro
                             // just above.
                             irisData.imageL1Data = "data:image/bmp;base64," + Convert.ToBase64String(arr);
                         }
+                        grimage.Dispose();
                     }
                     if (pic_imageR1.Image != null)
                     {
@@ -519,12 +523,14 @@ namespace BrateTro
                             ms.Close();
                             irisData.imageR1Data = "data:image/bmp;base64," + Convert.ToBase64String(arr);
                         }
+                        grimage.Dispose();
                     }
                     if (iUserIrisService.AddIrisData(irisData) != 0)
                     {
                         MessageBox.Show("保存失败，数据库异常！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+                    saved = true;
                     // "No" shows the saved record's detail panel. "Yes" returns to step 1 for the
                     // next person.
                     DialogResult dialogResult = MessageBox.Show("保存成功！\n是否继续添加人员？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
@@ -568,8 +574,12 @@ namespace BrateTro
                 {
                     string msg = "注册失败：" + ex.Message;
                     LogHelper.WriteLog(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, msg);
-                    // After any save failure the capture is stopped and the device closed.
-                    // devInited is left as it is.
+                    MessageBox.Show(msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // A record that was not saved whole is removed again.
+                    if (!saved) iUserIrisService.DeletePerson(person.id);
+                    // After any save failure the capture is stopped and the device closed, so the
+                    // next capture initializes it again.
+                    devInited = false;
                     axIrisDevCtrl1.StopCapture();
                     axIrisDevCtrl1.IrisClose();
                 }
@@ -657,6 +667,7 @@ namespace BrateTro
                     }
                     else
                     {
+                        btn_captureForce.Enabled = true;
                         MessageBox.Show("采集设备启动失败，请重试！", "Error", MessageBoxButtons.OK);
                         return;
                     }
@@ -667,8 +678,8 @@ namespace BrateTro
                 pic_imageL1.Image = null;
                 pic_imageR1.Image = null;
                 string dataStr = "{\"eyeType\":\"" + comboBox_collType.SelectedItem.GetHashCode().ToString() + "\"}";
-                // Same sequence as normal capture but in forced mode. On init failure no button is
-                // re-enabled here.
+                // Same sequence as normal capture but in forced mode. On init failure only the
+                // forced capture button is re-enabled, for a retry.
                 axIrisDevCtrl1.StartCaptureForce(dataStr);
                 isCaptureForce = true;
             }

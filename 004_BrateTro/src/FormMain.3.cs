@@ -112,6 +112,7 @@ namespace BrateTro
                                     g.DrawImage(bmpimgl, 0, 0);
                                     pic_imageL1.Image = img;
                                     g.Dispose();
+                                    bmpimgl.Dispose();
                                 }
                             }
                             else
@@ -136,6 +137,7 @@ namespace BrateTro
                                     g.DrawImage(bmpimgr, 0, 0);
                                     pic_imageR1.Image = img;
                                     g.Dispose();
+                                    bmpimgr.Dispose();
                                 }
                             }
                             else
@@ -208,7 +210,7 @@ namespace BrateTro
         /// </summary>
         private void comboBox_collType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (comboBox_collType.SelectedIndex > -1)
+            if (comboBox_collType.SelectedIndex < 0) return;
             txt_collType.Text = comboBox_collType.SelectedItem.ToString();
             // SelectedItem is cast directly, so the combo's items must be collType values. A
             // single eye enables the reason controls and preselects "残缺". Both eyes forces "正常"
@@ -234,9 +236,9 @@ namespace BrateTro
 
         private void comboBox_defReason_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (comboBox_defReason.SelectedIndex > -1)
+            if (comboBox_defReason.SelectedIndex < 0) return;
             txt_defReason.Text = comboBox_defReason.SelectedItem.ToString();
-            if ((collType)comboBox_collType.SelectedItem != collType.双眼)
+            if (comboBox_collType.SelectedIndex > -1 && (collType)comboBox_collType.SelectedItem != collType.双眼)
             {
 
                 // "正常" is refused while a single eye is selected. Setting SelectedItem raises this
@@ -617,10 +619,10 @@ namespace BrateTro
                 {
                     File.Delete(tmpFileName);
                 }
-                // Environment.Exit ends the process at once.
-                FormLogin.formLogin.Close(); Environment.Exit(0);
                 string sMessage = "注册界面正常关闭！";
                 LogHelper.WriteLog(MethodBase.GetCurrentMethod().DeclaringType, sMessage);
+                // Environment.Exit ends the process at once.
+                FormLogin.formLogin.Close(); Environment.Exit(0);
             }
             catch (Exception ex)
             {
@@ -687,7 +689,11 @@ namespace BrateTro
 
                 byte[] arr = Convert.FromBase64String(outstr);
                 MemoryStream ms = new MemoryStream(arr);
-                Bitmap bmp = new Bitmap(ms);
+                // GDI+ reads a bitmap's stream for as long as the bitmap lives, so a copy is kept
+                // and the stream can be closed.
+                Bitmap read = new Bitmap(ms);
+                Bitmap bmp = new Bitmap(read);
+                read.Dispose();
                 ms.Close();
                 ms.Dispose();
 

@@ -545,7 +545,7 @@ namespace BrateTro
                                 // ParseExact with a null provider uses the current culture and
                                 // throws FormatException unless the text is exactly eight digits
                                 // forming a valid date. That happens before any control is filled,
-                                // and the catch below only logs it, with no message box.
+                                // and the catch below logs and shows it.
                                 DateTime birthday = DateTime.ParseExact(pBirthDay, "yyyyMMdd", null);
                                 DateTime validityFrom = DateTime.ParseExact(pValidityFrom, "yyyyMMdd", null);
                                 DateTime validityTo = DateTime.ParseExact(pValidityTo, "yyyyMMdd", null);
@@ -562,7 +562,7 @@ namespace BrateTro
                                 WltFileStream.Close();
                                 // GetBmp is expected to write its output next to the .wlt with the
                                 // same base name, which is the .bmp path built below. If that file
-                                // is missing, Image.FromFile throws and the catch only logs.
+                                // is missing, Image.FromFile throws and the catch logs and shows it.
                                 int result = GetBmp(WltFile, 2);
                                 //身份证photo  bmp格式照片路径
                                 string file = WltFilePath + ".bmp";
@@ -596,12 +596,13 @@ namespace BrateTro
                                 Image image1 = Image.FromFile(file);
                                 Image ig = new Bitmap(image1);
                                 image1.Dispose();
+                                File.Delete(file); File.Delete(WltFile);
                                 pic_IDFace.Image = ig;
                             }
                             else
                             {
-                                // A failed read clears step 1 without showing a message. Only the
-                                // not-found branch below tells the user.
+                                // A failed read clears step 1 without showing a message. Of the
+                                // failed results, only the not-found branch below tells the user.
                                 resetStep1();
                             }
                         }
@@ -622,21 +623,22 @@ namespace BrateTro
             {
                 String error = "读取身份证出错：" + ex.Message;
                 LogHelper.WriteLog(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, error);
+                MessageBox.Show(error);
             }
         }
         private void comboBox_cardType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This handler also runs when initInputItems sets the default card type. Each
             // card-type change wipes step 1 and re-enables manual entry with China and Han
-            // selected.
+            // selected. Nothing changes while no item is selected.
+            if (comboBox_cardType.SelectedIndex < 0) return;
             txt_cardType.Text = comboBox_cardType.SelectedItem.ToString();
             resetStep1();
             inputBoxEnable();
             comboBox_country.SelectedItem = country.中国;
             comboBox_nation.SelectedItem = nation.汉族;
 
-            // Here SelectedItem is non-null, since the ToString call above would already have
-            // thrown.
+            // Here SelectedItem is non-null, since the handler returns above when it is not.
             if ((cardType)comboBox_cardType.SelectedItem == cardType.无证件)
             {
                 label9.Visible = false;

@@ -86,7 +86,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 }
                 mReader.Close();
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (MySqlException ex)
             {
                 if (_MySqlHelper.mySqlConnection.State == ConnectionState.Closed)
                 {

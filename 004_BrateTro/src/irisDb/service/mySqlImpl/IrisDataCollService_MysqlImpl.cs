@@ -32,7 +32,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 mCmd.ExecuteNonQuery();
                 mCmd.Dispose();
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (MySqlException ex)
             {
                 v = ex.ErrorCode;
                 if (_MySqlHelper.mySqlConnection.State == ConnectionState.Closed)
@@ -45,6 +45,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
             catch (Exception ex)
             {
                 MessageBox.Show("Update EXCEPTION: " + ex.Message);
+                v = -1;
             }
             return v;
         }

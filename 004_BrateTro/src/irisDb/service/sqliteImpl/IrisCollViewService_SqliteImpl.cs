@@ -79,7 +79,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             {
                 SQLiteDataReader dr = null;
 
-                string sql = "SELECT COUNT(*) FROM sys_person where 1=1 ";
+                string sql = "SELECT COUNT(*) FROM iris_coll_view where 1=1 ";
 
                  if (searchStr != "")
                     sql += searchStr;
@@ -93,7 +93,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 }
                 dr.Close();
             }
-            catch (SqlException ex)
+            catch (SQLiteException ex)
             {
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
                 {

@@ -31,7 +31,9 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 cmd.Parameters.AddWithValue("@v4", resUpload);
                 cmd.Parameters.AddWithValue("@v5", irid);
 
-
+                // The typed parameters below replace the ones above, which would otherwise stay
+                // bound under the same names.
+                cmd.Parameters.Clear();
                 cmd.Parameters.Add(new SQLiteParameter("@v1", System.Data.DbType.String));
                 cmd.Parameters.Add(new SQLiteParameter("@v2", System.Data.DbType.String));
                 cmd.Parameters.Add(new SQLiteParameter("@v3", System.Data.DbType.DateTime));
@@ -43,10 +45,10 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 cmd.Parameters[3].Value = resUpload;
                 cmd.Parameters[4].Value = irid;
 
-                cmd.ExecuteNonQuery();
+                n = cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch (SqlException ex)
+            catch (SQLiteException ex)
             {
                 n = ex.ErrorCode;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -59,6 +61,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             catch (Exception ex)
             {
                 MessageBox.Show("Update EXCEPTION: " + ex.Message);
+                n = -1;
             }
             return n;
         }

@@ -37,7 +37,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 }
                 dr.Close();
             }
-            catch (SqlException SQLex)
+            catch (SQLiteException SQLex)
             {
                 MessageBox.Show(SQLex.Message.ToString());
             }
@@ -221,8 +221,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
         public int GetDetail(long personId, ref Person person, ref PersonExt personExt, ref IrisDataColl irisDataColl, ref IrisData irisData)
         {
             // Each table gives only its first row. A ref argument keeps the value it was passed
-            // with when its table has no row for this person. The method returns 0 unless the
-            // SqlException branch sets an error code.
+            // with when its table has no row for this person. The method returns 0, or an error
+            // code or -1 when a query fails.
             int Flag = 0;
             try
             {
@@ -298,21 +298,21 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 DataColumn column = new DataColumn();
                 column.ColumnName = "IMAGE_L1_DATA";
                 dataTable.Columns.Add(column);
-                // A person with no iris_data row has no row 0 here. The resulting exception goes
-                // to the general catch, which shows it and still returns 0.
-                dataTable.Rows[0]["IMAGE_L1_DATA"]=imageL1;
+                // A person with no iris_data row has no row 0 here, and irisData keeps the value
+                // it was passed with.
+                if (dataTable.Rows.Count != 0) dataTable.Rows[0]["IMAGE_L1_DATA"]=imageL1;
 
                 column = new DataColumn();
                 column.ColumnName = "IMAGE_R1_DATA";
                 dataTable.Columns.Add(column);
-                dataTable.Rows[0]["IMAGE_R1_DATA"] = imageR1;
+                if (dataTable.Rows.Count != 0) dataTable.Rows[0]["IMAGE_R1_DATA"] = imageR1;
                 if (dataTable != null && dataTable.Rows.Count != 0)
                 {
                     irisData = ConvertToEntity<IrisData>(dataTable, dataTable.Rows[0]);
                 }
                 cmd.Dispose();
             }
-            catch (SqlException SQLex)
+            catch (SQLiteException SQLex)
             {
                 Flag = SQLex.ErrorCode;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -325,6 +325,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (Exception ex)
             {
+                Flag = -1;
                 MessageBox.Show("GetDetail EXCEPTION: " + ex.Message);
             }
             return Flag;
@@ -420,7 +421,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 Flag = 0;
             }
 
-            catch (SqlException SQLex)
+            catch (SQLiteException SQLex)
             {
                 Flag = SQLex.ErrorCode;
                 Flag = -1;

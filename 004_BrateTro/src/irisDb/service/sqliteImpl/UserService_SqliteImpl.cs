@@ -56,7 +56,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (SQLiteException ex)
             {
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 v = -1;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
                 {
@@ -67,7 +67,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null) tran.Dispose();
             }
             return v;
         }
@@ -222,7 +222,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             mCmd.ExecuteNonQuery();
             mCmd.Dispose();
         }
-        catch (System.Data.SqlClient.SqlException ex)
+        catch (SQLiteException ex)
         {
             v = ex.ErrorCode;
             if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -347,6 +347,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
                         else
                             user = null;
                     }
+                    else
+                        user = null;
                 }
                 else
                 {
