@@ -264,7 +264,7 @@ namespace BrateTro
         /// Switches to the enrolment form without a confirmation prompt. It resets all three steps
         /// and greys the step 2 and 3 indicators, so the flow always restarts at step 1.
         /// </summary>
-        private void click1()
+        private void clickCollectInfo()
         {
             //屏蔽遗漏的选择卡操作
             txt_cardType.Enabled = true;
@@ -294,7 +294,7 @@ namespace BrateTro
             picture_line2.BackColor = Color.DarkGray;
         }
 
-        private void show1()
+        private void showCollectInfoHover()
         {
             // Hover highlighting applies only to a tab that is not selected, so leaving the
             // selected tab does not clear its highlight.
@@ -304,7 +304,7 @@ namespace BrateTro
             }
         }
 
-        private void hide1()
+        private void hideCollectInfoHover()
         {
             if (!btn_collectInfoClick)
                 this.btn_collectInfo.Back = Color.Transparent;
@@ -313,57 +313,57 @@ namespace BrateTro
 
         private void btn_collectInfo_MouseClick(object sender, MouseEventArgs e)
         {
-            click1();
+            clickCollectInfo();
         }
 
         private void pic_collInfo_MouseClick(object sender, MouseEventArgs e)
         {
-            click1();
+            clickCollectInfo();
         }
 
         private void label_collInfo_Click(object sender, EventArgs e)
         {
-            click1();
+            clickCollectInfo();
         }
 
         private void label_collInfo_MouseClick(object sender, MouseEventArgs e)
         {
-            click1();
+            clickCollectInfo();
         }
 
         private void btn_collectInfo_MouseHover(object sender, EventArgs e)
         {
-            show1();
+            showCollectInfoHover();
         }
 
         private void btn_collectInfo_MouseLeave(object sender, EventArgs e)
         {
-            hide1();
+            hideCollectInfoHover();
         }
 
         private void pic_collInfo_MouseHover(object sender, EventArgs e)
         {
-            show1();
+            showCollectInfoHover();
         }
 
         private void pic_collInfo_MouseLeave(object sender, EventArgs e)
         {
-            hide1();
+            hideCollectInfoHover();
         }
 
         private void label_collInfo_MouseHover(object sender, EventArgs e)
         {
-            show1();
+            showCollectInfoHover();
         }
 
         private void label_collInfo_MouseLeave(object sender, EventArgs e)
         {
-            hide1();
+            hideCollectInfoHover();
         }
 
 
 
-        private void click2()
+        private void clickCollectList()
         {
 
             // Leaving the enrolment form prompts only when a name or ID number has been typed.
@@ -376,8 +376,8 @@ namespace BrateTro
                     return;
                 }
             }
-            // Only step 1 is reset here. click1 resets all three steps when the form is shown
-            // again.
+            // Only step 1 is reset here. clickCollectInfo resets all three steps when the form
+            // is shown again.
             resetStep1();//回到第一任务步骤
 
             btn_collectInfoClick = false;
@@ -396,7 +396,7 @@ namespace BrateTro
 
         }
 
-        private void show2()
+        private void showCollectListHover()
         {
             if (!btn_collectListClick)
             {
@@ -404,7 +404,7 @@ namespace BrateTro
             }
         }
 
-        private void hide2()
+        private void hideCollectListHover()
         {
             if (!btn_collectListClick)
                 this.btn_collectList.Back = Color.Transparent;
@@ -413,51 +413,51 @@ namespace BrateTro
 
         private void btn_collectList_MouseClick(object sender, MouseEventArgs e)
         {
-            click2();
+            clickCollectList();
         }
 
         private void pic_collList_MouseClick(object sender, MouseEventArgs e)
         {
-            click2();
+            clickCollectList();
         }
 
         private void label_collList_MouseClick(object sender, MouseEventArgs e)
         {
-            click2();
+            clickCollectList();
         }
 
         private void btn_collectList_MouseHover(object sender, EventArgs e)
         {
-            show2();
+            showCollectListHover();
         }
 
         private void btn_collectList_MouseLeave(object sender, EventArgs e)
         {
-            hide2();
+            hideCollectListHover();
         }
 
         private void pic_collList_MouseHover(object sender, EventArgs e)
         {
-            show2();
+            showCollectListHover();
         }
 
         private void pic_collList_MouseLeave(object sender, EventArgs e)
         {
-            hide2();
+            hideCollectListHover();
         }
 
         private void label_collList_MouseHover(object sender, EventArgs e)
         {
-            show2();
+            showCollectListHover();
         }
 
         private void label_collList_MouseLeave(object sender, EventArgs e)
         {
-            hide2();
+            hideCollectListHover();
         }
 
 
-        private void click3()
+        private void clickSetting()
         {
             if (txt_name.Text != "" || txt_IDCardNo.Text != "")
             {
@@ -483,13 +483,13 @@ namespace BrateTro
 
         }
 
-        private void show3()
+        private void showSettingHover()
         {
             if (!btn_settinClick)
                 this.btn_setting.Back = ColorTranslator.FromHtml("#56a3f2");
         }
 
-        private void hide3()
+        private void hideSettingHover()
         {
             if (!btn_settinClick)
                 this.btn_setting.Back = Color.Transparent;
@@ -498,47 +498,47 @@ namespace BrateTro
 
         private void btn_setting_MouseClick(object sender, MouseEventArgs e)
         {
-            click3();
+            clickSetting();
         }
 
         private void pic_setting_MouseClick(object sender, MouseEventArgs e)
         {
-            click3();
+            clickSetting();
         }
 
         private void label_setting_MouseClick(object sender, MouseEventArgs e)
         {
-            click3();
+            clickSetting();
         }
 
         private void btn_setting_MouseHover(object sender, EventArgs e)
         {
-            show3();
+            showSettingHover();
         }
 
         private void btn_setting_MouseLeave(object sender, EventArgs e)
         {
-            hide3();
+            hideSettingHover();
         }
 
         private void pic_setting_MouseHover(object sender, EventArgs e)
         {
-            show3();
+            showSettingHover();
         }
 
         private void pic_setting_MouseLeave(object sender, EventArgs e)
         {
-            hide3();
+            hideSettingHover();
         }
 
         private void label_setting_MouseHover(object sender, EventArgs e)
         {
-            show3();
+            showSettingHover();
         }
 
         private void label_setting_MouseLeave(object sender, EventArgs e)
         {
-            hide3();
+            hideSettingHover();
         }
 
         private void btn_editPassword_Click(object sender, EventArgs e)
