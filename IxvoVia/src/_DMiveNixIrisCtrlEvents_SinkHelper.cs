@@ -56,35 +56,35 @@ namespace IxvoVia
         /// Arguments reach the handler unchanged and in the order received; the nine ints are not
         /// interpreted here.
         /// </summary>
-        public void BioIDEnrollBothIrisEvent(int a, int b, int c, int d, int e, int f, int g, int h, int i)
+        public void BioIDEnrollBothIrisEvent(int IrisTemplateLeft, int IrisTemplateRight, int IrisImageLeft, int IrisImageRight, int IrisImageLeft1, int IrisImageRight1, int irisSize, int imageSize, int EnrollResult)
         {
             if (this.m_BioIDEnrollBothIrisEventDelegate != null)
             {
-                this.m_BioIDEnrollBothIrisEventDelegate(a, b, c, d, e, f, g, h, i);
+                this.m_BioIDEnrollBothIrisEventDelegate(IrisTemplateLeft, IrisTemplateRight, IrisImageLeft, IrisImageRight, IrisImageLeft1, IrisImageRight1, irisSize, imageSize, EnrollResult);
             }
         }
 
-        public void BioIDMatchIrisEvent(int a, int b)
+        public void BioIDMatchIrisEvent(int RecordID, int MatchResult)
         {
             if (this.m_BioIDMatchIrisEventDelegate != null)
             {
-                this.m_BioIDMatchIrisEventDelegate(a, b);
+                this.m_BioIDMatchIrisEventDelegate(RecordID, MatchResult);
             }
         }
 
-        public void BioIDEnrollLeftIrisEvent(int a, int b, int c, int d, int e, int f)
+        public void BioIDEnrollLeftIrisEvent(int IrisTemplateLeft, int IrisImageLeft, int IrisImageLeft1, int irisSize, int imageSize, int EnrollResult)
         {
             if (this.m_BioIDEnrollLeftIrisEventDelegate != null)
             {
-                this.m_BioIDEnrollLeftIrisEventDelegate(a, b, c, d, e, f);
+                this.m_BioIDEnrollLeftIrisEventDelegate(IrisTemplateLeft, IrisImageLeft, IrisImageLeft1, irisSize, imageSize, EnrollResult);
             }
         }
 
-        public void BioIDEnrollRightIrisEvent(int a, int b, int c, int d, int e, int f)
+        public void BioIDEnrollRightIrisEvent(int IrisTemplateRight, int IrisImageRight, int IrisImageRight1, int irisSize, int imageSize, int EnrollResult)
         {
             if (this.m_BioIDEnrollRightIrisEventDelegate != null)
             {
-                this.m_BioIDEnrollRightIrisEventDelegate(a, b, c, d, e, f);
+                this.m_BioIDEnrollRightIrisEventDelegate(IrisTemplateRight, IrisImageRight, IrisImageRight1, irisSize, imageSize, EnrollResult);
             }
         }
 
@@ -92,46 +92,46 @@ namespace IxvoVia
         /// The both-iris text event carries six strings and each single-iris one carries three,
         /// each followed by one int.
         /// </summary>
-        public void StringEnrollBothIrisEvent(string a, string b, string c, string d, string e, string f, int g)
+        public void StringEnrollBothIrisEvent(string IrisTemplateLeft, string IrisTemplateRight, string IrisImageLeft, string IrisImageRight, string IrisImageLeft1, string IrisImageRight1, int EnrollResult)
         {
             if (this.m_StringEnrollBothIrisEventDelegate != null)
             {
-                this.m_StringEnrollBothIrisEventDelegate(a, b, c, d, e, f, g);
+                this.m_StringEnrollBothIrisEventDelegate(IrisTemplateLeft, IrisTemplateRight, IrisImageLeft, IrisImageRight, IrisImageLeft1, IrisImageRight1, EnrollResult);
             }
         }
 
-        public void StringEnrollLeftIrisEvent(string a, string b, string c, int d)
+        public void StringEnrollLeftIrisEvent(string IrisTemplateLeft, string IrisImageLeft, string IrisImageLeft1, int EnrollResult)
         {
             if (this.m_StringEnrollLeftIrisEventDelegate != null)
             {
-                this.m_StringEnrollLeftIrisEventDelegate(a, b, c, d);
+                this.m_StringEnrollLeftIrisEventDelegate(IrisTemplateLeft, IrisImageLeft, IrisImageLeft1, EnrollResult);
             }
         }
 
-        public void StringEnrollRightIrisEvent(string a, string b, string c, int d)
+        public void StringEnrollRightIrisEvent(string IrisTemplateRight, string IrisImageRight, string IrisImageRight1, int EnrollResult)
         {
             if (this.m_StringEnrollRightIrisEventDelegate != null)
             {
-                this.m_StringEnrollRightIrisEventDelegate(a, b, c, d);
+                this.m_StringEnrollRightIrisEventDelegate(IrisTemplateRight, IrisImageRight, IrisImageRight1, EnrollResult);
             }
         }
 
         /// <summary>
         /// The JSON events pass one string through as received; any parsing is left to the handler.
         /// </summary>
-        public void JsonEnrollBothIrisEvent(string a)
+        public void JsonEnrollBothIrisEvent(string resultJson)
         {
             if (this.m_JsonEnrollBothIrisEventDelegate != null)
             {
-                this.m_JsonEnrollBothIrisEventDelegate(a);
+                this.m_JsonEnrollBothIrisEventDelegate(resultJson);
             }
         }
 
-        public void JsonMatchIrisEvent(string a)
+        public void JsonMatchIrisEvent(string resultJson)
         {
             if (this.m_JsonMatchIrisEventDelegate != null)
             {
-                this.m_JsonMatchIrisEventDelegate(a);
+                this.m_JsonMatchIrisEventDelegate(resultJson);
             }
         }
     }
