@@ -326,17 +326,17 @@ namespace BrateTro
                 // Each flag becomes "1" or "0". If neither radio is checked, the field stays
                 // unset.
                 if (radio_flgForcePersonY.Checked)
-                    irisDataColl.flgForcePerson = 1.ToString();
+                    irisDataColl.flgForcePerson = "1";
                 else if (radio_flgForcePersonN.Checked)
-                    irisDataColl.flgForcePerson = 0.ToString();
+                    irisDataColl.flgForcePerson = "0";
                 if (radio_flgFocusY.Checked)
-                    irisDataColl.flgFocus = 1.ToString();
+                    irisDataColl.flgFocus = "1";
                 else if (radio_flgFocusN.Checked)
-                    irisDataColl.flgFocus = 0.ToString();
+                    irisDataColl.flgFocus = "0";
                 if (radio_flgWoY.Checked)
-                    irisDataColl.flgWo = 1.ToString();
+                    irisDataColl.flgWo = "1";
                 else if (radio_flgWoN.Checked)
-                    irisDataColl.flgWo = 0.ToString();
+                    irisDataColl.flgWo = "0";
                 if (txt_focusEndDate.Text != "")
                     irisDataColl.focusEndDate = Convert.ToDateTime(txt_focusEndDate.Text);
                 irisDataColl.focusRemarks = txt_focusRemarks.Text.Trim();
@@ -347,17 +347,17 @@ namespace BrateTro
                 irisDataColl.collName = FormLogin.user.Name;
                 irisDataColl.isCer = "1";
                 // isCer is "0" only when the stored card-type code is "999".
-                if (person.cardType == 999.ToString())
+                if (person.cardType == ((int)cardType.无证件).ToString())
                 {
                     irisDataColl.isCer = "0";
                 }
                 // collWay is "1" when the identity came from a card read and "2" otherwise.
                 if (isReadCard)
                 {
-                    irisDataColl.collWay = 1.ToString();
+                    irisDataColl.collWay = "1";
                 }
                 else
-                    irisDataColl.collWay = 2.ToString();
+                    irisDataColl.collWay = "2";
                 personExt.column4 = txt_addr2.Text.Trim();
                 tabControl_Main.SelectedIndex = 2;
                 label_step3.ForeColor = Color.Black;
@@ -481,8 +481,8 @@ namespace BrateTro
                     irisDataColl.collTime = DateTime.Now;
                     // A missing DeptName or DeptIndex setting throws here and is handled by the
                     // catch below.
-                    irisDataColl.stName = ConfigHelper.GetAppConfig("DeptName").ToString().Trim();
-                    irisDataColl.stType = ConfigHelper.GetAppConfig("DeptIndex").ToString().Trim();
+                    irisDataColl.stName = ConfigHelper.GetAppConfig("DeptName").Trim();
+                    irisDataColl.stType = ConfigHelper.GetAppConfig("DeptIndex").Trim();
                     irisDataColl.flgUpload = "0";
                     if (iUserIrisService.AddIrisDataColl(irisDataColl) != 0)
                     {
@@ -496,13 +496,11 @@ namespace BrateTro
 
                     if (pic_imageL1.Image != null)
                     {
-                        Image image = pic_imageL1.Image;
                         // Works on a copy, so the image in the picture box is not altered.
-                        Bitmap grimage = bmpTool.RgbToGrayScale(new Bitmap(image));
-                        Image newimage = grimage;
-                        MemoryStream ms = new MemoryStream();
+                        Bitmap grimage = bmpTool.RgbToGrayScale(new Bitmap(pic_imageL1.Image));
+                        using (MemoryStream ms = new MemoryStream())
                         {
-                            newimage.Save(ms, ImageFormat.Bmp);
+                            grimage.Save(ms, ImageFormat.Bmp);
                             byte[] arr = ms.ToArray();
                             ms.Close();
                             // Stored as a data URI with a BMP prefix, matching the format saved
@@ -513,12 +511,10 @@ namespace BrateTro
                     }
                     if (pic_imageR1.Image != null)
                     {
-                        Image image = pic_imageR1.Image;
-                        Bitmap grimage = bmpTool.RgbToGrayScale(new Bitmap(image));
-                        Image newimage = grimage;
-                        MemoryStream ms = new MemoryStream();
+                        Bitmap grimage = bmpTool.RgbToGrayScale(new Bitmap(pic_imageR1.Image));
+                        using (MemoryStream ms = new MemoryStream())
                         {
-                            newimage.Save(ms, ImageFormat.Bmp);
+                            grimage.Save(ms, ImageFormat.Bmp);
                             byte[] arr = ms.ToArray();
                             ms.Close();
                             irisData.imageR1Data = "data:image/bmp;base64," + Convert.ToBase64String(arr);

@@ -46,13 +46,13 @@
               requestDataBody.bcjr_rylb = irisCollView.coll_reason.PadLeft(3, '0');
               requestDataBody.zjbz = irisCollView.is_cer;
               requestDataBody.lrbz = irisCollView.coll_way;
-              requestDataBody.qzcjbz = irisCollView.flg_force.ToString();
+              requestDataBody.qzcjbz = irisCollView.flg_force;
               requestDataBody.bcjr_zjlxdm = irisCollView.card_type.PadLeft(2, '0');
               requestDataBody.bcjr_zjhm = irisCollView.id_card_no;
               requestDataBody.bcjr_xm = irisCollView.name;
               requestDataBody.bcjr_xb = irisCollView.sex;
               requestDataBody.bcjr_mz = irisCollView.nation.PadLeft(2, '0');
-              requestDataBody.bcjr_gj = irisCollView.column_1.ToString().PadLeft(3, '0');
+              requestDataBody.bcjr_gj = irisCollView.column_1.PadLeft(3, '0');
               requestDataBody.bcjr_csrq = irisCollView.birthday.Year.ToString();
               requestDataBody.bcjr_zjqfjg = irisCollView.column_2;
               requestDataBody.bcjr_zjyxqx = irisCollView.column_6;

@@ -43,7 +43,7 @@
                       String retStr = reader.ReadToEnd();
                       response.Close();
                       LogHelper.WriteLog(MethodBase.GetCurrentMethod().DeclaringType, requestData.RequestDataBody.request_id
-                          + "上传结果：" + retStr.ToString());
+                          + "上传结果：" + retStr);
                       ReponseData reponseData = JsonConvert.DeserializeObject<ReponseData>(retStr);
                       dealCollData(reponseData, requestData.IrId);
                       LogHelper.WriteLog(MethodBase.GetCurrentMethod().DeclaringType, requestData.RequestDataBody.request_id + "修改本地数据库成功");

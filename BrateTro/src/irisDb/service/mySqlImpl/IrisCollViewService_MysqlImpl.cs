@@ -93,7 +93,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                     MessageBox.Show("数据库连接断开，请重启软件！");
                     return v;
                 }
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             return v;
         }

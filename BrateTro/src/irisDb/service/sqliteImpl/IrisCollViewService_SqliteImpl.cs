@@ -100,7 +100,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                     MessageBox.Show("数据库连接断开，请重启软件！");
                     return count;
                 }
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             return count;
         }

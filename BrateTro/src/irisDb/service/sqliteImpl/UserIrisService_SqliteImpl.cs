@@ -39,7 +39,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (SQLiteException SQLex)
             {
-                MessageBox.Show(SQLex.Message.ToString());
+                MessageBox.Show(SQLex.Message);
             }
             return PersonCount;
         }
@@ -699,7 +699,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
         public string getCollNum()
         {
             string sCollNum = "";
-            string sColl = "HM" + ConfigHelper.GetAppConfig("DeptCode").ToString().Trim();
+            string sColl = "HM" + ConfigHelper.GetAppConfig("DeptCode").Trim();
             SQLiteDataReader dr = null;
             try
             {

@@ -170,7 +170,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (SQLiteException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             return v;
         }
@@ -310,7 +310,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                     MessageBox.Show("数据库连接断开，请重启软件！");
                     return v;
                 }
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             return v;
         }
