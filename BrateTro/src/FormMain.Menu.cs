@@ -60,7 +60,6 @@ namespace BrateTro
                 label_qualityL.ForeColor = Color.OrangeRed;
                 label_qualityR.ForeColor = Color.OrangeRed;
                 btn_captureForce.Enabled = true;
-                btn_captureForce.Enabled = true;
                 
             }
             else
@@ -609,13 +608,13 @@ namespace BrateTro
         {
             try {
                 SDT_ClosePort(1001);
-                string[] jpgFileName = Directory.GetFiles(Application.StartupPath, "*.bmp");
-                foreach (string tmpFileName in jpgFileName)
+                string[] bmpFileNames = Directory.GetFiles(Application.StartupPath, "*.bmp");
+                foreach (string tmpFileName in bmpFileNames)
                 {
                     File.Delete(tmpFileName);
                 }
-                string[] jpgFileName1 = Directory.GetFiles(Application.StartupPath + "\\TEMP\\", "*.bmp");
-                foreach (string tmpFileName in jpgFileName1)
+                string[] tempBmpFileNames = Directory.GetFiles(Application.StartupPath + "\\TEMP\\", "*.bmp");
+                foreach (string tmpFileName in tempBmpFileNames)
                 {
                     File.Delete(tmpFileName);
                 }
@@ -685,9 +684,7 @@ namespace BrateTro
             Bitmap bmpReturn = null;
             try
             {
-                string outstr = basestr;
-
-                byte[] arr = Convert.FromBase64String(outstr);
+                byte[] arr = Convert.FromBase64String(basestr);
                 MemoryStream ms = new MemoryStream(arr);
                 // GDI+ reads a bitmap's stream for as long as the bitmap lives, so a copy is kept
                 // and the stream can be closed.
@@ -713,16 +710,13 @@ namespace BrateTro
         /// </summary>
         private string countAge(DateTime birthday)
         {
-            string age = "";
             DateTime nowdate = DateTime.Now;
-            int a = nowdate.Year - birthday.Year;
+            int age = nowdate.Year - birthday.Year;
             if (nowdate.Month < birthday.Month || (nowdate.Month == birthday.Month && nowdate.Day < birthday.Day))
             {
-                a--;
+                age--;
             }
-            age = a.ToString();
-
-            return age;
+            return age.ToString();
         }
 
         protected override void Dispose(bool disposing)

@@ -510,12 +510,12 @@ namespace BrateTro
                     //身份证照片信息长度固定
                     uint puiPHMsgLen = 0;
                     //返回值说明：0x90则该函数被成功调用；0x80，此接口未打开；0x41，未搜索到符合条件的物理物体，无法获取物体信息；0x42，读取物体卡中信息错误，没有成功读取到卡中信息；0x50，用户取消操作；0x93，本函数被同一时刻的其他函数所占用。
-                    int returnStr = 0;
+                    int returnFind = 0;
                     //端口，1001表示USB第一个端口
                     //寻找阅读界面端口号
-                    returnStr = SDT_StartFindIDCard(1001, pMagInfo, 1);
+                    returnFind = SDT_StartFindIDCard(1001, pMagInfo, 1);
                     //一旦搜索到阅读端口将执行如下
-                    if (returnStr == 0x9f)
+                    if (returnFind == 0x9f)
                     {
                         //搜索磁卡，每次搜索都是必须步骤，否则无法读取身份证信息
                         int returnSe = SDT_SelectIDCard(1001, puiSerial, 1);
@@ -563,10 +563,9 @@ namespace BrateTro
                                 // GetBmp is expected to write its output next to the .wlt with the
                                 // same base name, which is the .bmp path built below. If that file
                                 // is missing, Image.FromFile throws and the catch logs and shows it.
-                                int result = GetBmp(WltFile, 2);
+                                GetBmp(WltFile, 2);
                                 //身份证photo  bmp格式照片路径
                                 string file = WltFilePath + ".bmp";
-                                System.Drawing.Imaging.ImageFormat imgType = System.Drawing.Imaging.ImageFormat.Bmp;
                                 
                                 txt_name.Text = name;
                                 // The card gives gender as "1" or "2". Any other value changes
