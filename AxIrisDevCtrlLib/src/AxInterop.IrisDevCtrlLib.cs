@@ -55,57 +55,49 @@ namespace AxIrisDevCtrlLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IrisInit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IrisInit(strInParam);
-            return returnValue;
+            return this.ocx.IrisInit(strInParam);
         }
         public virtual int IrisClose() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IrisClose", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.IrisClose();
-            return returnValue;
+            return this.ocx.IrisClose();
         }
         public virtual int StartCapture(string eyeType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartCapture", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.StartCapture(eyeType);
-            return returnValue;
+            return this.ocx.StartCapture(eyeType);
         }
         public virtual int StopCapture() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StopCapture", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.StopCapture();
-            return returnValue;
+            return this.ocx.StopCapture();
         }
         public virtual int ReSet() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReSet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ReSet();
-            return returnValue;
+            return this.ocx.ReSet();
         }
         public virtual string GetDeivceSn() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDeivceSn", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetDeivceSn();
-            return returnValue;
+            return this.ocx.GetDeivceSn();
         }
         public virtual int StartCaptureStepTwo(string eyeType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartCaptureStepTwo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.StartCaptureStepTwo(eyeType);
-            return returnValue;
+            return this.ocx.StartCaptureStepTwo(eyeType);
         }
         public virtual int StartCaptureForce(string eyeType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartCaptureForce", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.StartCaptureForce(eyeType);
-            return returnValue;
+            return this.ocx.StartCaptureForce(eyeType);
         }
         /// <summary>
         /// Where the runtime cannot host ActiveX controls, the control stays empty and its calls

@@ -23,7 +23,7 @@ namespace IrisDevCtrlLib {
                         125, 249, 118, 194, 107, 22, 194, 73,
                         156, 88, 117, 37, 141, 10, 120, 139});
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -67,7 +67,7 @@ namespace IrisDevCtrlLib {
                         // Delegate equality compares target and method, and only the first match
                         // is removed, so a handler added twice needs two removals.
                         if (((oSinkHelper.m_OnCaptureDelegate != null) 
-                                    && (oSinkHelper.m_OnCaptureDelegate.Equals(handler) == true))) {
+                                    && oSinkHelper.m_OnCaptureDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
                             // count was read before RemoveAt, so 1 means the list is now empty;

@@ -36,7 +36,7 @@ namespace IxvoVia
             // Through the ComTypes interface, a failing HRESULT surfaces as an exception.
             // m_ConnectionPoint then stays null, so a later add_ call retries Init.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             // A new list is created on every Init. Init runs only while m_ConnectionPoint is null,
             // and remove_ nulls the list at the same moment, so no live entries are dropped.
             this.m_aEventSinkHelpers = new ArrayList();
